@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Assets are addressed by string key; GetAvailableAssetNames lists the keys the getters
+    /// accept.
+    /// </summary>
+    public interface ICustomNativeTemplateClient
+    {
+        string GetTemplateId();
+
+        byte[] GetImageByteArray(string key);
+
+        List<String> GetAvailableAssetNames();
+
+        string GetText(string key);
+
+        void PerformClick(string assetName);
+
+        void RecordImpression();
+    }
+}

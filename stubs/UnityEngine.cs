@@ -242,6 +242,8 @@ namespace UnityEngine
         public static void Step()
         {
             now += FrameTime;
+            // What starts during this frame is first stepped in the next.
+            var steps = running.ToList();
             var behaviours = Objects().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
             foreach (var b in behaviours.Where(b => !b.started))
             {
@@ -250,7 +252,7 @@ namespace UnityEngine
                 Call(b, "Start");
             }
             foreach (var b in behaviours.Where(b => b.gameObject.activeInHierarchy)) Call(b, "Update");
-            foreach (var step in running.ToList())
+            foreach (var step in steps)
                 if (!step()) running.Remove(step);
         }
 

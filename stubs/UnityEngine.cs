@@ -112,8 +112,6 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public Transform transform => gameObject.transform;
-
         internal object MemberwiseCopy() => MemberwiseClone();
     }
 
@@ -221,8 +219,6 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time => (float)Engine.now;
-
         public static float deltaTime => Engine.FrameTime;
     }
 

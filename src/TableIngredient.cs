@@ -11,8 +11,8 @@ public class TableIngredient : MonoBehaviour
 {
     public List<GameObject> tableIngredientList;
         /// <summary>
-        /// Copies placed on the tray since the last wrong order; only OnFailedToAddIngredient
-        /// destroys them and empties these lists.
+        /// Copies placed on the tray for the current customer; a served customer, a customer's time
+        /// running out or a wrong item destroys them and empties these lists.
         /// </summary>
         List<GameObject> tempIngredientList = new List<GameObject>();
         List<GameObject> tempOtherItemList  = new List<GameObject>();
@@ -248,17 +248,25 @@ public class TableIngredient : MonoBehaviour
             
         });
 
-        // Resets slot counts only; the copies on the tray and in the temp lists are left in place.
+        // The customer leaves with or without the food, so the tray is cleared for the next one.
         EventManager.instance.OnCustomerServedSuccessfully.AddListener(() =>
         {
             ingredientCounter = 0;
             otherItemCounter = 0;
+            tempIngredientList.ForEach(Destroy);
+            tempIngredientList.Clear();
+            tempOtherItemList.ForEach(Destroy);
+            tempOtherItemList.Clear();
         });
 
         EventManager.instance.OnCustomerTimeEnd.AddListener(() =>
         {
             ingredientCounter = 0;
             otherItemCounter = 0;
+            tempIngredientList.ForEach(Destroy);
+            tempIngredientList.Clear();
+            tempOtherItemList.ForEach(Destroy);
+            tempOtherItemList.Clear();
         });
 
         // A wrong item resets both counters and destroys every copy placed so far, so the next add

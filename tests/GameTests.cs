@@ -299,14 +299,15 @@ public class GameTests
     }
 
     [Fact]
-    public void ServedAndTimeEndStartTheSlotsAgainButKeepTheCopies()
+    public void ServedAndTimeEndClearTheTrayForTheNextCustomer()
     {
         Load("GamePlay_World1");
-        foreach (var line in new[] { "add Bun", "other Fries", "served", "add Patty", "other Drink", "timeend", "add Cheese", "other Fries" })
-            Program.Handle(line);
-        var items = Tray();
-        Assert.Equal(6, items.Count);
-        Assert.Equal(new[] { 0.2846591f, 0.2846591f, 0.2846591f }, items.Where(t => t.localPosition.x > -1).Select(t => t.localPosition.y));
-        Assert.Equal(new[] { 0.63f, 0.63f, 0.63f }, items.Where(t => t.localPosition.x == -2.09f).Select(t => t.localPosition.y));
+        Play("add Bun", "other Fries", "served");
+        Assert.Empty(Tray());
+        Play("add Patty", "other Drink", "timeend");
+        Assert.Empty(Tray());
+        Play("add Cheese", "other Fries");
+        Assert.Equal(new[] { 0.2846591f, 0.63f }, Tray().Select(t => t.localPosition.y));
+        Assert.Equal(new[] { -0.07116473f, -2.09f }, Tray().Select(t => t.localPosition.x));
     }
 }

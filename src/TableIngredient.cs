@@ -125,75 +125,75 @@ public class TableIngredient : MonoBehaviour
             // by the same counter value.
             if (ingredientCounter == 1)
             {
-                GameObject temp1    = Instantiate(currentShowingItem);
+                GameObject copy    = Instantiate(currentShowingItem);
                 // Parenting to the tray before setting localPosition makes the slot positions
                 // relative to the tray.
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos1;
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos1;
                 // Starts smaller so the OutElastic scale to 1 gives a 0.5 s overshooting pop-in.
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient1Lyer;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient1Lyer;
                 
-                tempIngredientList.Add(temp1);
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (ingredientCounter == 2)
             {
-                GameObject temp1   = Instantiate(currentShowingItem);
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos2;
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient2Lyer;
-                tempIngredientList.Add(temp1);
+                GameObject copy   = Instantiate(currentShowingItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos2;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient2Lyer;
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
 
                 
             }
             else if (ingredientCounter == 3)
             {
-                GameObject temp1   = Instantiate(currentShowingItem);
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos3;
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient3Lyer;
-                tempIngredientList.Add(temp1);
+                GameObject copy   = Instantiate(currentShowingItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos3;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient3Lyer;
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (ingredientCounter == 4)
             {
-                GameObject temp1   = Instantiate(currentShowingItem);
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos4;
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient4Lyer;
-                tempIngredientList.Add(temp1);
+                GameObject copy   = Instantiate(currentShowingItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos4;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient4Lyer;
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (ingredientCounter == 5)
             {
-                GameObject temp1   = Instantiate(currentShowingItem);
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos5;
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient5Lyer;
-                tempIngredientList.Add(temp1);
+                GameObject copy   = Instantiate(currentShowingItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos5;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient5Lyer;
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (ingredientCounter == 6)
             {
-                GameObject temp1   = Instantiate(currentShowingItem);
-                temp1.transform.parent          = tray.transform;
-                temp1.transform.localPosition   = ingredientPos6;
-                temp1.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp1.GetComponent<SpriteRenderer> ().sortingOrder = ingredient6Lyer;
-                tempIngredientList.Add(temp1);
+                GameObject copy   = Instantiate(currentShowingItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = ingredientPos6;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = ingredient6Lyer;
+                tempIngredientList.Add(copy);
 
-                temp1.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             
         });
@@ -215,35 +215,35 @@ public class TableIngredient : MonoBehaviour
 
             if (otherItemCounter == 1)
             {
-                GameObject temp2    = Instantiate(currentShowingOtherItem);
-                temp2.transform.parent          = tray.transform;
-                temp2.transform.localPosition   = otherItemPos1;
-                temp2.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp2.GetComponent<SpriteRenderer> ().sortingOrder = otherItem1Lyer;
-                tempOtherItemList.Add(temp2);
+                GameObject copy    = Instantiate(currentShowingOtherItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = otherItemPos1;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = otherItem1Lyer;
+                tempOtherItemList.Add(copy);
 
-                temp2.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (otherItemCounter == 2)
             {
-                GameObject temp2    = Instantiate(currentShowingOtherItem);
-                temp2.transform.parent          = tray.transform;
-                temp2.transform.localPosition   = otherItemPos2;
-                temp2.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp2.GetComponent<SpriteRenderer> ().sortingOrder = otherItem2Lyer;
-                tempOtherItemList.Add(temp2);
+                GameObject copy    = Instantiate(currentShowingOtherItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = otherItemPos2;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = otherItem2Lyer;
+                tempOtherItemList.Add(copy);
 
-                temp2.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             else if (otherItemCounter == 3)
             {
-                GameObject temp2    = Instantiate(currentShowingOtherItem);
-                temp2.transform.parent          = tray.transform;
-                temp2.transform.localPosition   = otherItemPos3;
-                temp2.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
-                temp2.GetComponent<SpriteRenderer> ().sortingOrder = otherItem3Lyer;
-                tempOtherItemList.Add(temp2);
-                temp2.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
+                GameObject copy    = Instantiate(currentShowingOtherItem);
+                copy.transform.parent          = tray.transform;
+                copy.transform.localPosition   = otherItemPos3;
+                copy.transform.localScale      = new Vector3 (0.8f, 0.8f, 0.8f);
+                copy.GetComponent<SpriteRenderer> ().sortingOrder = otherItem3Lyer;
+                tempOtherItemList.Add(copy);
+                copy.transform.DOScale (new Vector3 (1.0f, 1.0f, 1.0f), 0.5f).SetEase (Ease.OutElastic);
             }
             
         });
